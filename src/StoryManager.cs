@@ -10,7 +10,7 @@ public class StoryManager : MonoBehaviour
 
 	// Use this for initialization
 	void Start () {
-	
+		StartCoroutine("FingerShow");
 	}
 	
 	// Update is called once per frame

@@ -102,16 +102,16 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		class Routine { public MonoBehaviour owner; public IEnumerator body; public float wait; }
+		class Routine { public MonoBehaviour owner; public IEnumerator body; public float wait; public int frame; }
 
 		static List<Routine> routines = new List<Routine>();
 
 		public void StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Call(methodName));
 
-		// It runs at once up to its first yield, as in the engine.
+		// It runs at once up to its first yield, and on from the next frame, as in the engine.
 		public void StartCoroutine(IEnumerator routine)
 		{
-			Routine r = new Routine { owner = this, body = routine };
+			Routine r = new Routine { owner = this, body = routine, frame = Time.frames };
 			routines.Add(r);
 			Step(r);
 		}
@@ -128,7 +128,7 @@ namespace UnityEngine
 		{
 			routines.RemoveAll(r => !GameObject.all.Contains(r.owner.gameObject));
 			foreach (Routine r in routines.ToArray())
-				if ((r.wait -= deltaTime) <= 0)
+				if (r.frame != Time.frames && (r.wait -= deltaTime) <= 0)
 					Step(r);
 		}
 	}
@@ -142,11 +142,13 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime;
+		internal static int frames;
 
 		// One frame: Start once before a component's first Update, then Update, then the coroutines.
 		public static void RunFrame(float seconds)
 		{
 			deltaTime = seconds;
+			frames++;
 			foreach (GameObject o in GameObject.all.ToArray())
 				foreach (Component c in o.activeSelf ? o.components.ToArray() : new Component[0])
 				{
