@@ -11,9 +11,6 @@ public class PoolManager : MonoBehaviour
 		Instance = this;
 	}
 
-	/// <summary>
-	/// Hands back an inactive copy made earlier from this prefab, else a new copy; either way active.
-	/// </summary>
 	public GameObject Get (GameObject prefab) {
 		if (!pools.ContainsKey(prefab))
 			pools[prefab] = new List<GameObject>();

@@ -1,4 +1,4 @@
-// Stand-in for the Soomla Profile social SDK, not the SDK: no social network is reached; the call is logged.
+// Stand-in for the Soomla Profile social SDK: the call is only logged.
 namespace Soomla.Profile
 {
 	public static class SoomlaProfile

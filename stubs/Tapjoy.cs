@@ -1,4 +1,4 @@
-// Stand-in for the Tapjoy ad SDK, not the SDK: no ad network is reached; each call is logged.
+// Stand-in for the Tapjoy ad SDK: no network; each call is logged.
 using System;
 using UnityEngine;
 
@@ -50,7 +50,7 @@ public class TapjoyEvent
 {
 	bool contentReady;
 
-	// The SDK makes the event; contentReady stands for what its server answered.
+	// contentReady stands for what the SDK's server answered.
 	public TapjoyEvent(bool contentReady) => this.contentReady = contentReady;
 
 	public bool IsContentReady() => contentReady;

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, not the engine: the members the scripts call, and Time.RunFrame.
+// Stand-in for the Unity engine: the members the scripts call, and Time.RunFrame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,11 +15,7 @@ namespace UnityEngine
 			GameObject from = (GameObject)original, copy = new GameObject(from.name + "(Clone)");
 			copy.transform.position = from.transform.position;
 			foreach (Component c in from.components)
-			{
-				Component clone = (Component)c.MemberwiseClone();
-				clone.started = false;
-				copy.Add(clone);
-			}
+				copy.Add((Component)c.MemberwiseClone());
 			return copy;
 		}
 
@@ -65,19 +61,18 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject;
-		internal bool started;
 		public Transform transform => gameObject.transform;
 		public Rigidbody2D rigidbody2D => GetComponent<Rigidbody2D>();
 		public Collider2D collider2D => GetComponent<Collider2D>();
 
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
-		// Calls the script's own method of that name, the most derived one, if it has one.
+		// Calls the most derived method of that name, if any.
 		internal object Call(string method)
 		{
 			for (Type t = GetType(); t != typeof(Component); t = t.BaseType)
 			{
-				MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, Type.EmptyTypes);
+				var m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, Type.EmptyTypes);
 				if (m != null)
 					return m.Invoke(this, null);
 			}
@@ -102,16 +97,16 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		class Routine { public MonoBehaviour owner; public IEnumerator body; public float wait; public int frame; }
+		class Routine { public IEnumerator body; public float wait; public int frame; }
 
 		static List<Routine> routines = new List<Routine>();
 
 		public void StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Call(methodName));
 
-		// It runs at once up to its first yield, and on from the next frame, as in the engine.
+		// Runs at once up to its first yield, then from the next frame.
 		public void StartCoroutine(IEnumerator routine)
 		{
-			Routine r = new Routine { owner = this, body = routine, frame = Time.frames };
+			Routine r = new Routine { body = routine, frame = Time.frames };
 			routines.Add(r);
 			Step(r);
 		}
@@ -126,7 +121,6 @@ namespace UnityEngine
 
 		internal static void ResumeAll(float deltaTime)
 		{
-			routines.RemoveAll(r => !GameObject.all.Contains(r.owner.gameObject));
 			foreach (Routine r in routines.ToArray())
 				if (r.frame != Time.frames && (r.wait -= deltaTime) <= 0)
 					Step(r);
@@ -143,6 +137,7 @@ namespace UnityEngine
 	{
 		public static float deltaTime;
 		internal static int frames;
+		static HashSet<Component> started = new HashSet<Component>();
 
 		// One frame: Start once before a component's first Update, then Update, then the coroutines.
 		public static void RunFrame(float seconds)
@@ -150,11 +145,10 @@ namespace UnityEngine
 			deltaTime = seconds;
 			frames++;
 			foreach (GameObject o in GameObject.all.ToArray())
-				foreach (Component c in o.activeSelf ? o.components.ToArray() : new Component[0])
+				foreach (Component c in o.components.ToArray())
 				{
-					if (!c.started)
+					if (started.Add(c))
 						c.Call("Start");
-					c.started = true;
 					c.Call("Update");
 				}
 			MonoBehaviour.ResumeAll(seconds);
@@ -171,12 +165,11 @@ namespace UnityEngine
 
 		static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 
-		// The direction turned by its share t of the angle between a and b; the length interpolated.
+		// The direction turned by t of the angle between a and b; the length interpolated.
 		public static Vector3 Slerp(Vector3 a, Vector3 b, float t)
 		{
-			float la = MathF.Sqrt(Dot(a, a)), lb = MathF.Sqrt(Dot(b, b)), angle = MathF.Acos(Mathf.Clamp(Dot(a, b) / (la * lb), -1, 1));
-			float sin = MathF.Sin(angle), length = la + (lb - la) * t;
-			float ka = (sin < 1e-6f ? 1 - t : MathF.Sin((1 - t) * angle) / sin) * length / la, kb = (sin < 1e-6f ? t : MathF.Sin(t * angle) / sin) * length / lb;
+			float la = MathF.Sqrt(Dot(a, a)), lb = MathF.Sqrt(Dot(b, b)), angle = MathF.Max(1e-4f, MathF.Acos(Math.Clamp(Dot(a, b) / (la * lb), -1, 1)));
+			float length = (la + (lb - la) * t) / MathF.Sin(angle), ka = MathF.Sin((1 - t) * angle) * length / la, kb = MathF.Sin(t * angle) * length / lb;
 			return new Vector3(a.x * ka + b.x * kb, a.y * ka + b.y * kb, a.z * ka + b.z * kb);
 		}
 

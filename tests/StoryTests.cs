@@ -7,7 +7,7 @@ public class StoryTests
 	public void FingerFadesInAtTheThirdHeadSlidesFadesOutAndStartsOver()
 	{
 		DragonContoller dragon = new GameObject("Dragon").AddComponent<DragonContoller>();
-		dragon.Heads = new[] { new GameObject("Head"), new GameObject("Head"), new GameObject("Head") };
+		dragon.Heads = new[] { null, null, new GameObject("Head") };
 		dragon.Heads[2].transform.position = new Vector3(3, 2, 0);
 		GameObject prefab = new GameObject("Finger");
 		prefab.AddComponent<SpriteRenderer>();

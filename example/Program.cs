@@ -1,0 +1,62 @@
+// The host's part, as Unity and a scene would play it: the scene's objects, its frames and its input.
+using System;
+using UnityEngine;
+
+static class Program
+{
+	static void Main()
+	{
+		Console.WriteLine("Play Games plugin " + GooglePlayGames.PluginVersion.VersionString);
+		Application.platform = RuntimePlatform.Android;
+		DragonContoller dragon = new GameObject("Dragon").AddComponent<DragonContoller>();
+		dragon.Heads = new[] { new GameObject("Head"), new GameObject("Head"), new GameObject("Head") };
+		dragon.Heads[2].transform.position = new Vector3(3, 2, 0);
+		new GameObject("Top_Head").transform.position = new Vector3(4, 5, 0);
+		new GameObject("Pool").AddComponent<PoolManager>();
+		GameObject hero = new GameObject("Hero"), finger = new GameObject("Finger"), smoke = null;
+		hero.AddComponent<Animator>();
+		hero.AddComponent<Rigidbody2D>();
+		Collider2D collider = hero.AddComponent<Collider2D>();
+		Assasin assasin = hero.AddComponent<Assasin>();
+		assasin.smokePrefab = new GameObject("Smoke");
+		finger.AddComponent<SpriteRenderer>();
+		new GameObject("Story").AddComponent<StoryManager>().Finger = finger;
+		Tapjoy tapjoy = new GameObject("Tapjoy").AddComponent<Tapjoy>();
+		new GameObject("Social").AddComponent<mSocial>();
+		new GameObject("Social").AddComponent<mSocial>();
+		new GameObject("Panel").AddComponent<StackPanel>();
+		new GameObject("Wave").AddComponent<Wave>();
+		new GameObject("Item").AddComponent<ListItem>();
+		void Show(string what) => Console.WriteLine($"{what}: hero at {hero.transform.position}, collider {collider.enabled}, gravity {assasin.rigidbody2D.gravityScale}");
+		for (int frame = 1; frame <= 135; frame++)
+		{
+			Time.RunFrame(1 / 30f);
+			GameObject copy = GameObject.Find("Finger(Clone)");
+			if (frame % 15 == 0)
+				Console.WriteLine($"{frame / 30f:F1} s: finger at {copy.transform.position}, alpha {copy.GetComponent<SpriteRenderer>().color.a:F2}");
+			if (frame == 1)
+			{
+				tapjoy.HandleGetFullScreenAdSucceeded();
+				tapjoy.SendEventSucceeded(new TapjoyEvent(true), true);
+				tapjoy.SendEventSucceeded(new TapjoyEvent(false), true);
+				tapjoy.ContentIsReady(new TapjoyEvent(true), 0);
+				UnityEngine.Object.Destroy(tapjoy.gameObject);
+				new GameObject("Tapjoy").AddComponent<Tapjoy>();
+			}
+			if (frame == 30 || frame == 50)
+			{
+				smoke?.SetActive(false);
+				assasin.Attack();
+				smoke = GameObject.Find("Smoke(Clone)");
+				Show($"Attack, smoke at {smoke.transform.position}, active {smoke.activeSelf}");
+			}
+			if (frame == 40)
+			{
+				assasin.Dissapear();
+				Show("Dissapear");
+			}
+			if (frame % 10 == 5 && frame > 30)
+				Show("0.17 s later");
+		}
+	}
+}
