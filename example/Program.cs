@@ -45,17 +45,18 @@ static class Program
 			}
 			if (frame == 30 || frame == 50)
 			{
-				smoke?.SetActive(false);
+				GameObject used = smoke;
 				assasin.Attack();
 				smoke = GameObject.Find("Smoke(Clone)");
-				Show($"Attack, smoke at {smoke.transform.position}, active {smoke.activeSelf}");
+				Show($"Attack, smoke at {smoke.transform.position}, reused {smoke == used}");
 			}
 			if (frame == 40)
 			{
+				smoke.SetActive(false);
 				assasin.Dissapear();
-				Show("Dissapear");
+				Show($"Dissapear, smoke at {GameObject.Find("Smoke(Clone)").transform.position}");
 			}
-			if (frame % 10 == 5 && frame > 30)
+			if (frame is 35 or 45 or 55)
 				Show("0.17 s later");
 		}
 	}

@@ -29,8 +29,8 @@ namespace UnityEngine
 
 	public class GameObject : Object
 	{
-		internal static List<GameObject> all = new List<GameObject>();
-		internal List<Component> components = new List<Component>();
+		internal static List<GameObject> all = new();
+		internal List<Component> components = new();
 		public Transform transform;
 		public bool activeSelf { get; private set; } = true;
 
@@ -55,7 +55,7 @@ namespace UnityEngine
 
 		public void SetActive(bool value) => activeSelf = value;
 
-		public static GameObject Find(string name) => all.Find(o => o.name == name);
+		public static GameObject Find(string name) => all.Find(o => o.activeSelf && o.name == name);
 	}
 
 	public class Component : Object
@@ -99,7 +99,7 @@ namespace UnityEngine
 	{
 		class Routine { public IEnumerator body; public float wait; public int frame; }
 
-		static List<Routine> routines = new List<Routine>();
+		static List<Routine> routines = new();
 
 		public void StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Call(methodName));
 
@@ -137,7 +137,7 @@ namespace UnityEngine
 	{
 		public static float deltaTime;
 		internal static int frames;
-		static HashSet<Component> started = new HashSet<Component>();
+		static HashSet<Component> started = new();
 
 		// One frame: Start once before a component's first Update, then Update, then the coroutines.
 		public static void RunFrame(float seconds)
@@ -173,7 +173,7 @@ namespace UnityEngine
 			return new Vector3(a.x * ka + b.x * kb, a.y * ka + b.y * kb, a.z * ka + b.z * kb);
 		}
 
-		public override string ToString() => string.Format("({0:F2}, {1:F2}, {2:F2})", x, y, z);
+		public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 	}
 
 	public struct Color

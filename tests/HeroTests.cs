@@ -52,8 +52,10 @@ public class HeroTests
 	{
 		Assasin hero = AttackingHero("Smoke");
 		Time.RunFrame(0.15f);
+		GameObject.Find("Smoke(Clone)").SetActive(false);
 		hero.Dissapear();
 		Assert.False(hero.collider2D.enabled);
+		Assert.Equal("(5.50, 5.30, -1.00)", GameObject.Find("Smoke(Clone)").transform.position.ToString());
 		Time.RunFrame(0.15f);
 		Assert.Equal("(1.00, 1.00, 0.00)", hero.transform.position.ToString());
 		Assert.Equal(1, hero.rigidbody2D.gravityScale);
