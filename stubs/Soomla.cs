@@ -3,6 +3,6 @@ namespace Soomla.Profile
 {
 	public static class SoomlaProfile
 	{
-		public static void Initialize() { UnityEngine.Debug.Log("SoomlaProfile.Initialize"); }
+		public static void Initialize() => UnityEngine.Debug.Log("SoomlaProfile.Initialize");
 	}
 }
