@@ -6,7 +6,7 @@ public class Tapjoy : MonoBehaviour, ITapjoyEvent
 /// <summary>
 /// 继承ITapjoyEvent接口的类可以处理广告中回调事件
 /// 如果用户满足广告中奖励条件,便可获得一定数量的Tap点
-/// 继承ITopjoyEvent接口的类必须实现相应的方法
+/// 继承ITapjoyEvent接口的类必须实现相应的方法
 /// </summary>
 	public bool isReady;//用来表示广告视图是否可用
 	private TapjoyEvent eve;
