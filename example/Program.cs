@@ -16,7 +16,7 @@ static class Program
 		GameObject hero = new GameObject("Hero"), finger = new GameObject("Finger"), smoke = null;
 		hero.AddComponent<Animator>();
 		hero.AddComponent<Rigidbody2D>();
-		Collider2D collider = hero.AddComponent<Collider2D>();
+		hero.AddComponent<Collider2D>();
 		Assasin assasin = hero.AddComponent<Assasin>();
 		assasin.smokePrefab = new GameObject("Smoke");
 		finger.AddComponent<SpriteRenderer>();
@@ -27,13 +27,15 @@ static class Program
 		new GameObject("Panel").AddComponent<StackPanel>();
 		new GameObject("Wave").AddComponent<Wave>();
 		new GameObject("Item").AddComponent<ListItem>();
-		void Show(string what) => Console.WriteLine($"{what}: hero at {hero.transform.position}, collider {collider.enabled}, gravity {assasin.rigidbody2D.gravityScale}");
+		void Show(string what) => Console.WriteLine($"{what}: hero at {hero.transform.position}, collider {assasin.collider2D.enabled}, gravity {assasin.rigidbody2D.gravityScale}");
 		for (int frame = 1; frame <= 135; frame++)
 		{
 			Time.RunFrame(1 / 30f);
-			GameObject copy = GameObject.Find("Finger(Clone)");
 			if (frame % 15 == 0)
+			{
+				GameObject copy = GameObject.Find("Finger(Clone)");
 				Console.WriteLine($"{frame / 30f:F1} s: finger at {copy.transform.position}, alpha {copy.GetComponent<SpriteRenderer>().color.a:F2}");
+			}
 			if (frame == 1)
 			{
 				tapjoy.HandleGetFullScreenAdSucceeded();
