@@ -12,12 +12,13 @@ public class PoolManager : MonoBehaviour
 	}
 
 	public GameObject Get (GameObject prefab) {
-		if (!pools.ContainsKey(prefab))
-			pools[prefab] = new List<GameObject>();
-		GameObject copy = pools[prefab].Find(o => !o.activeSelf);
+		List<GameObject> pool;
+		if (!pools.TryGetValue(prefab, out pool))
+			pools[prefab] = pool = new List<GameObject>();
+		GameObject copy = pool.Find(o => !o.activeSelf);
 		if (copy == null) {
 			copy = (GameObject)Instantiate(prefab);
-			pools[prefab].Add(copy);
+			pool.Add(copy);
 		}
 		copy.SetActive(true);
 		return copy;
